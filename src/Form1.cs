@@ -94,7 +94,7 @@ namespace EssentialXlsIOSamples
 			//Input text data to the cell "A1" of the worksheet.
 			sheet.Range["A1"].Text = "Header footer";
 			//Load the logo image for header.
-			Image imageLeft = System.Drawing.Image.FromFile("..\\..\\syncfusion_logo.gif");
+			Image imageLeft = System.Drawing.Image.FromFile("../../syncfusion_logo.gif");
 			//Create the logo bitmap.
 			Bitmap leftBitmap = new Bitmap(imageLeft);
 			//Access page setup of worksheet.
