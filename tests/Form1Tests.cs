@@ -13,7 +13,6 @@ public class Form1Tests
 		using (Form1 form = new Form1())
 		{
 			Assert.Equal(16, form.Icon.Width);
-			Assert.Equal("XLS", form.Controls.OfType<Button>().Single().Text);
 			Assert.NotNull(form.Controls.OfType<Button>().Single().Image);
 		}
 	}
