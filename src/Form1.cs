@@ -117,6 +117,9 @@ namespace EssentialXlsIOSamples
 			application.ThrowNotSavedOnDestroy = false;
 			//Dispose the XLS engine.
 			application.Dispose();
+			//Release the logo bitmap and the logo image file.
+			leftBitmap.Dispose();
+			imageLeft.Dispose();
 			//Message box confirmation to view the created spreadsheet.
 			if (MessageBox.Show("Do you want to view the workbook?", "Workbook has been created", MessageBoxButtons.YesNo,
 				MessageBoxIcon.Information) == DialogResult.Yes) 
