@@ -82,10 +82,10 @@ namespace EssentialXlsIOSamples
 		private void button1_Click(System.Object sender, System.EventArgs e)
 		{
 			//Instantiate excel engine.
-			ExcelEngine application = new ExcelEngine();
+			ExcelEngine excelEngine = new ExcelEngine();
 
 			//Specify default application version.
-			IApplication oExcel = application.Excel;
+			IApplication oExcel = excelEngine.Excel;
 
 			//Workbook with 3 worksheets.
 			IWorkbook workbook = oExcel.Workbooks.Create(3);
@@ -114,9 +114,9 @@ namespace EssentialXlsIOSamples
 			//Close the Workbook.
 			workbook.Close();
 			//No exception will be thrown if there were unsaved workbooks.
-			application.ThrowNotSavedOnDestroy = false;
+			excelEngine.ThrowNotSavedOnDestroy = false;
 			//Dispose the XLS engine.
-			application.Dispose();
+			excelEngine.Dispose();
 			//Release the logo bitmap and the logo image file.
 			leftBitmap.Dispose();
 			imageLeft.Dispose();
