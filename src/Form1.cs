@@ -94,9 +94,9 @@ namespace EssentialXlsIOSamples
 			//Input text data to the cell "A1" of the worksheet.
 			sheet.Range["A1"].Text = "Header footer";
 			//Load the logo image for header.
-			Image imageLeft = System.Drawing.Image.FromFile("../../syncfusion_logo.gif");
+			Image logoImage = System.Drawing.Image.FromFile("../../syncfusion_logo.gif");
 			//Create the logo bitmap.
-			Bitmap leftBitmap = new Bitmap(imageLeft);
+			Bitmap leftBitmap = new Bitmap(logoImage);
 			//Access page setup of worksheet.
 			IPageSetup page = sheet.PageSetup;
 			//Assign the left header bitmap for the worksheet.
@@ -104,7 +104,7 @@ namespace EssentialXlsIOSamples
 			//Insert the left header bitmap in the literal string.
 			page.LeftHeader = "&G";
 			//Assign the right header image for the worksheet.
-			page.RightHeaderImage = imageLeft;
+			page.RightHeaderImage = logoImage;
 			//Insert the right header image in the literal string.
 			page.RightHeader = "&G";
 			//Insert the text and literal string combination in the center of the header of the worksheet.
@@ -119,7 +119,7 @@ namespace EssentialXlsIOSamples
 			excelEngine.Dispose();
 			//Release the logo bitmap and the logo image file.
 			leftBitmap.Dispose();
-			imageLeft.Dispose();
+			logoImage.Dispose();
 			//Message box confirmation to view the created spreadsheet.
 			if (MessageBox.Show("Do you want to view the workbook?", "Workbook has been created", MessageBoxButtons.YesNo,
 				MessageBoxIcon.Information) == DialogResult.Yes) 
